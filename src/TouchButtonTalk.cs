@@ -89,7 +89,7 @@ public class TouchButtonTalk : MonoBehaviour {
 			helptext.GetComponent<Text>().text = string.Empty;
 		}
 		if (expertmode == 1) {
-			sounds2.GetComponent<sound2>().vaihde = 10;
+			sounds2.GetComponent<sound2>().gear = 10;
 		}
 		// The record counts FixedUpdate steps, and 0.02 turns steps into seconds at Unity's
 		// default 0.02 s fixed timestep. For example, 250 steps shows as 5 S. With the "#.#"
@@ -578,44 +578,44 @@ public class TouchButtonTalk : MonoBehaviour {
 					if (expertmode == 0) {
 						if (moponumero == 11 || moponumero == 19 || moponumero == 2) {
 							// Automatic gears for normal mode are picked from rev bands. Each band
-							// sets the engine sound's vaihde and the needle offset gear. Models 0
+							// sets the engine sound's gear and the needle offset gear. Models 0
 							// never reach these branches because of the moponumero > 0 test.
 							if (mytime2 < 50f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 10;
+								sounds2.GetComponent<sound2> ().gear = 10;
 								vaihe = 1;
 							} else if (mytime2 > 165f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = -2;
+								sounds2.GetComponent<sound2> ().gear = -2;
 								vaihe = 4;
 							} else if (mytime2 > 100f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 1;
+								sounds2.GetComponent<sound2> ().gear = 1;
 								vaihe = 3;
 							} else if (mytime2 > 50f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 6;
+								sounds2.GetComponent<sound2> ().gear = 6;
 								vaihe = 2;
 							}
 						} else if (moponumero == 18 || moponumero == 22 || moponumero == 23 || moponumero == 24 || moponumero == 25) {
 							if (mytime2 < 200f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 10;
+								sounds2.GetComponent<sound2> ().gear = 10;
 								vaihe = 1;
 							} else if (mytime2 > 250f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 1;
+								sounds2.GetComponent<sound2> ().gear = 1;
 								vaihe = 3;
 							} else if (mytime2 > 200f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 6;
+								sounds2.GetComponent<sound2> ().gear = 6;
 								vaihe = 2;
 							}
 						} else {
 							if (mytime2 < 100f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 10;
+								sounds2.GetComponent<sound2> ().gear = 10;
 								vaihe = 1;
 							} else if (mytime2 > 165f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = -2;
+								sounds2.GetComponent<sound2> ().gear = -2;
 								vaihe = 4;
 							} else if (mytime2 > 140f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 1;
+								sounds2.GetComponent<sound2> ().gear = 1;
 								vaihe = 3;
 							} else if (mytime2 > 100f && moponumero > 0) {
-								sounds2.GetComponent<sound2> ().vaihde = 6;
+								sounds2.GetComponent<sound2> ().gear = 6;
 								vaihe = 2;
 							}
 						}
@@ -920,36 +920,34 @@ public class TouchButtonTalk : MonoBehaviour {
 				}
 				if (expertmode == 0) {
 					if (moponumero == 11 || moponumero == 19 || moponumero == 2) {
-						// Normal mode, gas off: revs alone set the displayed gear. The middle
-						// branch is never reached because the first two cover every value except
-						// exactly 100.
-						if (mytime2 < 100f) {
-							sounds2.GetComponent<sound2> ().vaihde = 10;
+						// Normal mode, gas off: revs alone set the displayed gear.
+						if (mytime2 < 50f) {
+							sounds2.GetComponent<sound2> ().gear = 10;
 							vaihe = 1;
 						} else if (mytime2 > 100f) {
-							sounds2.GetComponent<sound2> ().vaihde = 1;
+							sounds2.GetComponent<sound2> ().gear = 1;
 							vaihe = 3;
 						} else if (mytime2 > 50f) {
-							sounds2.GetComponent<sound2> ().vaihde = 6;
+							sounds2.GetComponent<sound2> ().gear = 6;
 							vaihe = 2;
 						}
 					} else if (moponumero == 18 || moponumero == 22 || moponumero == 23 || moponumero == 24 || moponumero == 25) {
 						if (mytime2 < 200f) {
-							sounds2.GetComponent<sound2> ().vaihde = 10;
+							sounds2.GetComponent<sound2> ().gear = 10;
 							vaihe = 1;
 						} else if (mytime2 > 200f) {
-							sounds2.GetComponent<sound2> ().vaihde = 6;
+							sounds2.GetComponent<sound2> ().gear = 6;
 							vaihe = 2;
 						}
 					} else {
 						if (mytime2 < 100f) {
-							sounds2.GetComponent<sound2> ().vaihde = 10;
+							sounds2.GetComponent<sound2> ().gear = 10;
 							vaihe = 1;
 						} else if (mytime2 > 150f) {
-							sounds2.GetComponent<sound2> ().vaihde = 1;
+							sounds2.GetComponent<sound2> ().gear = 1;
 							vaihe = 3;
 						} else if (mytime2 > 100f) {
-							sounds2.GetComponent<sound2> ().vaihde = 6;
+							sounds2.GetComponent<sound2> ().gear = 6;
 							vaihe = 2;
 						}
 					}
@@ -965,7 +963,7 @@ public class TouchButtonTalk : MonoBehaviour {
 				// With the clutch in, revs fall at the per-model rate. With it out they fall 1 per
 				// step. Neither path runs once revs are at 1 or below.
 				if (mytime2 > 1f && clutch == 1) {
-					sounds2.GetComponent<sound2> ().vaihde = 10;
+					sounds2.GetComponent<sound2> ().gear = 10;
 					if (moponumero == 0) {
 						mytime2 -= 2f;
 					} else if (moponumero == 1) {
@@ -1201,8 +1199,7 @@ public class TouchButtonTalk : MonoBehaviour {
 	}
 	/// <summary>
 	/// Dropping the clutch with the gas held, under the speed cap and with the rear wheel down,
-	/// starts a launch burn. It pays 50 coins. The total is taken from eturengas.coins, not from
-	/// PlayerPrefs.
+	/// starts a launch burn. It pays 50 coins.
 	/// </summary>
 	public void ReleaseClutch(){
 		clutch = 0;
@@ -1227,7 +1224,7 @@ public class TouchButtonTalk : MonoBehaviour {
 					}
 				}
 				polttaa = 1;
-				coins = eturengas.GetComponent<eturengas> ().coins;
+				coins = PlayerPrefs.GetInt ("coins");
 				coins += 50;
 				PlayerPrefs.SetInt ("coins", coins);
 				GameObject.Find ("coins").GetComponent<Text>().text = coins.ToString ("#");

@@ -361,7 +361,7 @@ public class eturengas : MonoBehaviour
 					bottom.GetComponent<InfiniteTerrain> ().maxHeight = 7f;
 				}
 
-				if (mytime > 15000) {
+				else if (mytime > 15000) {
 					bottom.GetComponent<InfiniteTerrain> ().heightVariance = 3f;
 					bottom.GetComponent<InfiniteTerrain> ().maxHeight = 6f;
 				}

@@ -23,6 +23,7 @@ public class expertmodee : MonoBehaviour {
 			
 			Destroy(GameObject.Find("gearbutton"));
 		}
+		ready = 1;
 	
 	}
 

@@ -48,6 +48,7 @@ public class sound2 : MonoBehaviour {
 			GetComponent<AudioSource> ().Play ();
 		
 		}
+		SendMessage("findparts");
 	}
 	/// <summary>
 	/// kierrosuppi is copied once, after a one-second wait, so later changes on TouchButtonTalk do
