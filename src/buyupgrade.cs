@@ -39,9 +39,9 @@ public class buyupgrade : MonoBehaviour {
 		}
 		if (level < 5 && level > 0 && level == paidlevel) {
 			// Next-level price grows by 30% of base per level. With base 2000 at level 1: 2000 +
-			// (2*2000*0.3) = 3200. The float is turned to text and parsed, so a fractional product
-			// throws a FormatException.
-			prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString());
+			// (2*2000*0.3) = 3200. The float is turned to text with 7 significant digits (3*2000*0.3f
+			// is 1800.0001 as a float) and parsed, so a fractional product throws a FormatException.
+			prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString("G7"));
 			transform.GetChild (0).GetComponent<Text>().text = prize+"";
 			transform.GetChild (2).GetComponent<Text>().text = level+" / 5";
 		}else if (level < 5 && level > 1 && level < paidlevel){
@@ -110,7 +110,7 @@ public class buyupgrade : MonoBehaviour {
 			// Format "#" shows nothing for 0 coins.
 			GameObject.Find ("coins").GetComponent<Text>().text = coins.ToString("#");
 			if (level < 5) {
-				prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString());
+				prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString("G7"));
 				transform.GetChild (0).GetComponent<Text>().text = prize+"";
 				transform.GetChild (2).GetComponent<Text>().text = level+" / 5";
 			}else{
@@ -133,7 +133,7 @@ public class buyupgrade : MonoBehaviour {
 			// recomputed here.
 			if (level < 5 && level == paidlevel || level < 5 && level== paidlevel-1) {
 				if (paidlevel == level) {
-					prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString());
+					prize=originalprize+int.Parse(((level+1)*originalprize*0.3f).ToString("G7"));
 				}else{
 					prize=0;
 				}

@@ -11,6 +11,8 @@ namespace UnityEngine {
 	public static class Engine {
 		public const float Step = 0.02f;
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
+		/// <summary>The scene's objects, in the order they were made.</summary>
+		public static IEnumerable<GameObject> scene { get { return objects.Where (g => g.inScene); } }
 		static readonly List<Routine> routines = new List<Routine> ();
 		static int pendingLevel = -1;
 		/// <summary>Frames run since the process started.</summary>
@@ -116,7 +118,7 @@ namespace UnityEngine {
 	}
 
 	public static class Debug {
-		public static void Log (object message) { Console.WriteLine (message); }
+		public static void Log (object message) { Console.Error.WriteLine (message); }
 	}
 
 	public static class Random {

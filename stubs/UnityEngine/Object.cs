@@ -68,7 +68,7 @@ namespace UnityEngine {
 
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
-		internal bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool inScene { get { return !destroyed && !(transform.root.gameObject.prefab); } }
 
 		public void SetActive (bool value) { active = value; }
