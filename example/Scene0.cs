@@ -19,7 +19,7 @@ public static class Scene0 {
 			"current wheelie", "current endo", "landingtext", "policetext", "licencetext", "buytext1", "buytext2", "buytext4" })
 			Ui<Text> (name);
 		Ui<Text> ("coins");
-		Ui<Text> ("lifetext").text = PlayerPrefs.GetInt ("howmany").ToString ();
+		Ui<Text> ("lifetext");
 		Ui<Text> ("nopeusmittari").text = "0";
 		foreach (var name in new[] { "clutchbutton", "breakbutton", "breakbutton2", "leanback", "leanforward" }) Ui<Image> (name);
 		var gauge = Ui<Image> ("mittari");

@@ -1,0 +1,158 @@
+// Wheelies, endos, stunts, flips, landings, the speed readout and the run payout.
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class WheelieTests {
+	static eturengas Front { get { return Play.Get<eturengas> ("eturengas"); } }
+	static readonly string[] landings = { "Perfect landing!", "Like a glove!", "Like a PRO!", "Soft landing!", "Nice landing!", "Good landing!", "OUCH!", "CAREFUL!" };
+
+	/// <summary>Full gas until the front wheel is up, then released: the README's sample ride.</summary>
+	static void RideAWheelie (float gas = 3f) {
+		Play.Do ("wait 1.1\ngasbutton painaa\nwait " + gas + "\ngasbutton ReleaseGas");
+		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+		Play.Do ("wait 0.04");
+	}
+
+	[Fact]
+	public void WheelieIsTimedPaidSavedAndReported () {
+		Play.Load ();
+		RideAWheelie ();
+		float record = PlayerPrefs.GetFloat ("myrecord");
+		Assert.True (record > 250f);
+		Assert.Equal (int.Parse ((record * 1.2f).ToString ("#")), Play.Coins);
+		Assert.Equal ("Wheelie record: " + (record * 0.02f).ToString ("#.#") + " S.", Play.Text ("wheelie record"));
+		Assert.Equal (record, PlayerPrefs.GetFloat ("totalwheelies"));
+		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_longest_wheelie]);
+		Assert.Equal ("", Play.Text ("current wheelie"));
+		Assert.True (Play.Popup ("+" + (record * 1.2f).ToString ("#") + " Coins"));
+	}
+
+	[Fact]
+	public void PoliceMultiplierScalesThePay () {
+		Play.Load ();
+		Play.Get<policecar> ("policecar").policemultiplier = 2;
+		RideAWheelie ();
+		Assert.Equal (2 * int.Parse ((PlayerPrefs.GetFloat ("myrecord") * 1.2f).ToString ("#")), Play.Coins);
+	}
+
+	[Fact]
+	public void EndoIsTimedPaidAndRatedWhenTheRearLands () {
+		Play.Load ();
+		RideAWheelie ();
+		int coins = Play.Coins;
+		Play.Do ("eturengas leanforward\nwait 0.1\neturengas noleanforward");
+		Assert.True (Play.Until (() => Play.Get<WheelContact> ("takarengas").isGrounded, 10f));
+		Play.Do ("wait 0.04");
+		float record = PlayerPrefs.GetFloat ("myrecord2");
+		Assert.True (record > 30f);
+		Assert.Equal (coins + int.Parse ((record * 3 * 1.2f).ToString ("#")), Play.Coins);
+		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_longest_endo_record]);
+		Assert.Contains (Play.Text ("landingtext"), new[] { "OUCH!", "CAREFUL!" });
+	}
+
+	[Fact]
+	public void LongWheeliesReportToTheBikesOwnBoardUnlessThereIsNone () {
+		Play.Load (("mopo", 3));
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.mytime > 40f, 10f));
+		Front.mytime = 1001f;
+		Play.Do ("gasbutton ReleaseGas");
+		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+		Assert.True (Social.scores[GPGSIds.leaderboard_monkey_wheelie_record] > 1001L);
+		Play.Load (("mopo", 28));
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.mytime > 40f, 10f));
+		Front.mytime = 1001f;
+		Play.Do ("gasbutton ReleaseGas");
+		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+		Assert.Empty (Social.scores.Keys.Except (new[] { GPGSIds.leaderboard_longest_wheelie, GPGSIds.leaderboard_total_wheelies, GPGSIds.leaderboard_longest_powerwheelie }));
+	}
+
+	[Fact]
+	public void ExpertWheelieSetsTheExpertRecord () {
+		Play.Load (("mopo", 1), ("expertmode", 1));
+		RideAWheelie (2f);
+		float record = PlayerPrefs.GetFloat ("myrecordexpert");
+		Assert.Equal (PlayerPrefs.GetFloat ("myrecord"), record);
+		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_expert_mode_wheelie_record]);
+	}
+
+	[Fact]
+	public void StuntsInTheAirPayAHundredThenThreeHundred () {
+		Play.Load ();
+		var button = Play.Get<Button> ("stuntbutton");
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => button.interactable, 5f));
+		Play.Do ("stuntbutton click\nwait 0.1");
+		Assert.False (button.interactable);
+		Play.Do ("wait 1");
+		Assert.Equal (100, Play.Coins);
+		Assert.True (Play.Popup ("+100 Stunt bonus!"));
+		Play.Do ("stuntbutton click\nwait 2.1");
+		Assert.Equal (400, Play.Coins);
+		Assert.True (Play.Popup ("+300 Combo Stunt bonus!"));
+		Assert.True (button.interactable);
+	}
+
+	[Fact]
+	public void LeaningThroughAJumpPaysAFlip () {
+		Play.Load (("maa", 7));
+		Play.Do ("wait 1.1\ngasbutton painaa\nwait 3\ngasbutton ReleaseGas");
+		var rear = Play.Get<WheelContact> ("takarengas");
+		Assert.True (Play.Until (() => !rear.isGrounded && !Front.isGrounded, 20f));
+		Play.Do ("eturengas leanforward\nwait 1.5\neturengas noleanforward");
+		Assert.True (Front.rotatearvo > 60);
+		Assert.True (Play.Until (() => Play.Popup ("+200 Flip Coins"), 10f));
+	}
+
+	[Fact]
+	public void LandingsAreRatedByTheFrontWheelAndCrashMidStunt () {
+		Play.Load ();
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.eturengasoliylhaal == 1, 5f));
+		Play.Do ("eturengas OnCollisionEnter2D Bottom");
+		Assert.Contains (Play.Text ("landingtext"), landings);
+		Assert.Equal (0, Front.eturengasoliylhaal);
+		Play.Do ("wait 0.1\nstuntbutton click\nwait 0.1\neturengas OnCollisionEnter2D Bottom");
+		Assert.Equal ("Crash!!", Play.Text ("landingtext"));
+	}
+
+	[Fact]
+	public void SpeedReadoutFollowsTheBikeAndBlursOver290 () {
+		Play.Load (("mopo", 9));
+		var blur = Play.Get<MotionBlur> ("Main Camera");
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => blur.enabled, 20f));
+		Assert.True (int.Parse (Play.Text ("nopeusmittari")) > 290);
+		Assert.Equal ((Play.Get<Rigidbody2D> ("mopo").velocity.x * 15).ToString ("#"), Play.Text ("nopeusmittari"));
+		Play.Do ("gasbutton ReleaseGas\ngasbutton eitoimi");
+		Assert.True (Play.Until (() => !blur.enabled, 20f));
+	}
+
+	[Fact]
+	public void RunningWheelieIsPaidOnCheckAndOldPlayersAreMarked () {
+		Play.Load (("totalwheelies", 40001f));
+		Play.Do ("wait 0.1");
+		Assert.Equal (1, Play.Get<restart> ("restart").isoldnow);
+		Play.Do ("wait 1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.mytime > 40f, 5f));
+		Play.Do ("eturengas checkstatus");
+		Assert.Equal ((int)Front.mytime, Play.Coins);
+		Assert.True (Play.Popup ("+" + Front.mytime + " Coins"));
+	}
+
+	[Fact]
+	public void FastLongWheelieRoughensTheGroundByTheTopStep () {
+		Play.Load ();
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.mytime > 40f, 5f));
+		Play.Get<Rigidbody2D> ("mopo").velocity = new Vector2 (20f, 0f);
+		Front.mytime = 18001f;
+		Play.Do ("wait 0.1");
+		var ground = Play.Get<InfiniteTerrain> ("Bottom");
+		Assert.Equal (4f, ground.heightVariance);
+		Assert.Equal (7f, ground.maxHeight);
+	}
+}
