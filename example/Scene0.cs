@@ -16,10 +16,9 @@ public static class Scene0 {
 		canvas = new GameObject ("Canvas").transform;
 
 		foreach (var name in new[] { "wheelie record", "powerwheelie record", "endo record", "total wheelie", "burn record",
-			"current wheelie", "current endo", "landingtext", "policetext", "licencetext", "buytext1", "buytext2", "buytext4" })
+			"current wheelie", "current endo", "landingtext", "policetext", "licencetext", "buytext1", "buytext2", "buytext4",
+			"coins", "lifetext" })
 			Ui<Text> (name);
-		Ui<Text> ("coins");
-		Ui<Text> ("lifetext");
 		Ui<Text> ("nopeusmittari").text = "0";
 		foreach (var name in new[] { "clutchbutton", "breakbutton", "breakbutton2", "leanback", "leanforward" }) Ui<Image> (name);
 		var gauge = Ui<Image> ("mittari");
