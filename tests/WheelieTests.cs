@@ -52,21 +52,21 @@ public class WheelieTests {
 		Assert.Contains (Play.Text ("landingtext"), new[] { "OUCH!", "CAREFUL!" });
 	}
 
+	/// <summary>A wheelie on the bike, made over 1000 steps long before it lands.</summary>
+	static void LongWheelie (int bike) {
+		Play.Load (("mopo", bike));
+		Play.Do ("wait 1.1\ngasbutton painaa");
+		Assert.True (Play.Until (() => Front.mytime > 40f, 10f));
+		Front.mytime = 1001f;
+		Play.Do ("gasbutton ReleaseGas");
+		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+	}
+
 	[Fact]
 	public void LongWheeliesReportToTheBikesOwnBoardUnlessThereIsNone () {
-		Play.Load (("mopo", 3));
-		Play.Do ("wait 1.1\ngasbutton painaa");
-		Assert.True (Play.Until (() => Front.mytime > 40f, 10f));
-		Front.mytime = 1001f;
-		Play.Do ("gasbutton ReleaseGas");
-		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+		LongWheelie (3);
 		Assert.True (Social.scores[GPGSIds.leaderboard_monkey_wheelie_record] > 1001L);
-		Play.Load (("mopo", 28));
-		Play.Do ("wait 1.1\ngasbutton painaa");
-		Assert.True (Play.Until (() => Front.mytime > 40f, 10f));
-		Front.mytime = 1001f;
-		Play.Do ("gasbutton ReleaseGas");
-		Assert.True (Play.Until (() => Front.isGrounded, 30f));
+		LongWheelie (28);
 		Assert.Empty (Social.scores.Keys.Except (new[] { GPGSIds.leaderboard_longest_wheelie, GPGSIds.leaderboard_total_wheelies, GPGSIds.leaderboard_longest_powerwheelie }));
 	}
 
