@@ -15,8 +15,7 @@ namespace UnityEngine {
 		public static IEnumerable<GameObject> scene { get { return objects.Where (g => g.inScene); } }
 		static readonly List<Routine> routines = new List<Routine> ();
 		static int pendingLevel = -1;
-		/// <summary>Frames run since the process started.</summary>
-		public static int frame;
+		static int frame;
 		/// <summary>Builds scene n; registered by the host.</summary>
 		public static Action<int> loader;
 		/// <summary>Exceptions thrown by the scripts' methods, as the engine logs them.</summary>

@@ -4,7 +4,7 @@ namespace UnityEngine {
 	public class Renderer : Component {
 		public bool enabled = true;
 		Material own;
-		public Material material { get { return own ?? (own = new Material ()); } set { own = value; } }
+		public Material material { get { return own ?? (own = new Material ()); } }
 	}
 
 	public class MeshRenderer : Renderer { }

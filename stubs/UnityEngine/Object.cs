@@ -34,7 +34,6 @@ namespace UnityEngine {
 				if (pair.Key is Component from && !(from is Transform))
 					CopyFields (from, (Component)pair.Value, map);
 			copy.name = source.name + "(Clone)";
-			copy.prefab = false;
 			copy.transform.localPosition = position;
 			copy.transform.rotation = rotation;
 			copy.active = true;
@@ -143,7 +142,6 @@ namespace UnityEngine {
 
 		public Transform parent { get { return parentTransform; } }
 		internal Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
 
 		public Vector3 position {
 			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }

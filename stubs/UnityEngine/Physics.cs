@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine {
-	public enum ForceMode2D { Force, Impulse }
+	public enum ForceMode2D { Force }
 
 	public class Rigidbody2D : Component {
 		public Vector2 velocity;
@@ -17,8 +17,7 @@ namespace UnityEngine {
 		internal List<BoxCollider2D> contacts = new List<BoxCollider2D> ();
 
 		public void AddForce (Vector2 amount, ForceMode2D mode) {
-			if (mode == ForceMode2D.Impulse) velocity += amount / mass;
-			else force += amount;
+			force += amount;
 		}
 	}
 

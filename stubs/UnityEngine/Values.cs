@@ -13,7 +13,6 @@ namespace UnityEngine {
 		public static Vector2 operator / (Vector2 a, float d) { return new Vector2 (a.x / d, a.y / d); }
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0f); }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
-		public override string ToString () { return "(" + x + ", " + y + ")"; }
 	}
 
 	public struct Vector3 {
@@ -24,7 +23,6 @@ namespace UnityEngine {
 		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
 		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public override string ToString () { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion {
@@ -39,7 +37,6 @@ namespace UnityEngine {
 		public static Color blue { get { return new Color (0f, 0f, 1f, 1f); } }
 		public static Color yellow { get { return new Color (1f, 0.92f, 0.016f, 1f); } }
 		public static Color green { get { return new Color (0f, 1f, 0f, 1f); } }
-		public override string ToString () { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
 	}
 
 	public struct LayerMask {
