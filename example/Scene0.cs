@@ -37,10 +37,7 @@ public static class Scene0 {
 
 		var sounds = new[] { "sound1", "sound2", "sound3", "sound4", "sound5" }.Select (n => new GameObject (n)).ToArray ();
 		foreach (var s in sounds) s.AddComponent<AudioSource> ();
-		foreach (var s in new[] { sounds[0], sounds[2] }) {
-			var effects = s.AddComponent<sound1> ();
-			foreach (var field in typeof (sound1).GetFields ().Where (f => f.FieldType == typeof (AudioClip))) field.SetValue (effects, new AudioClip { name = field.Name });
-		}
+		foreach (var s in new[] { sounds[0], sounds[2] }) Clips (s.AddComponent<sound1> ());
 
 		var gas = Ui<Image> ("gasbutton").gameObject;
 		var talk = gas.AddComponent<TouchButtonTalk> ();
@@ -65,10 +62,9 @@ public static class Scene0 {
 
 		var engine = sounds[1].AddComponent<sound2> ();
 		engine.kaasupolin = gas;
-		foreach (var field in typeof (sound2).GetFields ().Where (f => f.FieldType == typeof (AudioClip)))
-			field.SetValue (engine, new AudioClip { name = field.Name });
+		Clips (engine);
 		sounds[3].AddComponent<turbosound> ().kaasupolin = gas;
-		sounds[4].AddComponent<sound5> ().fire = new AudioClip { name = "fire" };
+		Clips (sounds[4].AddComponent<sound5> ());
 
 		var stunt = Ui<Button> ("stuntbutton");
 		stunt.interactable = false;
@@ -125,6 +121,12 @@ public static class Scene0 {
 		spawn.SkyBackground3 = new Sprite { name = "SkyBackground3" };
 		spawn.mittarihidas = new Sprite { name = "mittarihidas" };
 		spawn.hidasmittariobjekti = gauge.gameObject;
+	}
+
+	/// <summary>Gives every sound field a blank clip named after the field.</summary>
+	static void Clips (Component player) {
+		foreach (var field in player.GetType ().GetFields ().Where (f => f.FieldType == typeof (AudioClip)))
+			field.SetValue (player, new AudioClip { name = field.Name });
 	}
 
 	static T Ui<T> (string name) where T : Component, new () {
