@@ -1,5 +1,6 @@
 // The typed lines that play the player's and the engine's part: taps, contacts, time passing,
 // saved values, the phone's tilt, and a look at the scene.
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -15,6 +16,8 @@ public static class Commands {
 		["gearbutton"] = "gasbutton",
 		["breakbutton"] = "takarengas",
 	};
+	/// <summary>Trigger stays that last: each is sent on every frame until it ends.</summary>
+	static readonly List<(GameObject target, Collider2D other)> stays = new List<(GameObject, Collider2D)> ();
 
 	/// <summary>Runs one typed line and returns what it prints.</summary>
 	public static string Do (string line) {
@@ -23,8 +26,10 @@ public static class Commands {
 		var number = CultureInfo.InvariantCulture;
 		switch (words[0]) {
 		case "wait":
-			Engine.Run (float.Parse (words[1], number));
+			Engine.Run (float.Parse (words[1], number), Stay);
 			return "";
+		case "look":
+			return Look (line.Trim ().Substring (4).Trim ());
 		case "load":
 			Engine.LoadScene (0);
 			return "";
@@ -56,19 +61,68 @@ public static class Commands {
 		return target.GetComponents<MonoBehaviour> ().Any (c => c.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null);
 	}
 
-	/// <summary>A contact as the physics would report it: a Collider2D for a trigger, else a Collision2D.</summary>
+	/// <summary>A contact as the physics would report it: a Collider2D for a trigger, else a Collision2D.
+	/// It needs the other's collider, and a trigger on one of the two for a trigger contact.</summary>
 	static string Contact (GameObject target, string method, string otherName) {
 		var other = GameObject.Find (otherName);
 		if (!other) return "no active object named " + otherName + "\n";
+		var theirs = other.GetComponent<Collider2D> ();
+		if (!theirs) return "nothing sent: " + otherName + " has no collider\n";
 		if (method.StartsWith ("OnTrigger")) {
-			target.SendMessage (method, other.GetComponent<Collider2D> ());
+			if (!Triggers (target, theirs)) return "nothing sent: neither " + target.name + " nor " + otherName + " has a trigger\n";
+			stays.RemoveAll (s => s.target == target && s.other == theirs);
+			if (method == "OnTriggerStay2D") stays.Add ((target, theirs));
+			else target.SendMessage (method, theirs);
 		} else {
 			var mine = target.GetComponent<Rigidbody2D> ();
-			var theirs = other.GetComponent<Rigidbody2D> ();
-			Vector2 relative = (theirs ? theirs.velocity : new Vector2 ()) - (mine ? mine.velocity : new Vector2 ());
+			var body = other.GetComponent<Rigidbody2D> ();
+			Vector2 relative = (body ? body.velocity : new Vector2 ()) - (mine ? mine.velocity : new Vector2 ());
 			target.SendMessage (method, new Collision2D { gameObject = other, relativeVelocity = relative });
 		}
 		return "";
+	}
+
+	static bool Triggers (GameObject target, Collider2D theirs) {
+		var mine = target.GetComponent<Collider2D> ();
+		return theirs.isTrigger || mine && mine.isTrigger;
+	}
+
+	/// <summary>Sends each lasting stay whose object is still in the scene and still a trigger.</summary>
+	static void Stay () {
+		stays.RemoveAll (s => !s.target || !s.other || !Triggers (s.target, s.other));
+		foreach (var (target, other) in stays.ToList ()) target.SendMessage ("OnTriggerStay2D", other);
+	}
+
+	/// <summary>Each scene object of that name, with its components' public fields; or, with no name,
+	/// the top-level scene objects.</summary>
+	static string Look (string name) {
+		var text = new StringBuilder ();
+		foreach (var g in Engine.scene.Where (g => name == "" ? g.transform.parent == null : g.name == name)) {
+			text.Append (g.name).Append (g.activeSelf ? ": active" : ": inactive").Append (", at ").Append (Value (g.transform.position));
+			if (name == "") {
+				text.Append ('\n');
+				continue;
+			}
+			text.Append (", angles ").Append (Value (g.transform.localEulerAngles)).Append (", parent ").Append (Value (g.transform.parent)).Append ('\n');
+			foreach (var c in g.GetComponents<Component> ().Where (c => !(c is Transform))) {
+				var members = c.GetType ().GetMembers (BindingFlags.Instance | BindingFlags.Public)
+					.Where (m => (m is FieldInfo || m is PropertyInfo p && p.GetIndexParameters ().Length == 0) && m.DeclaringType.IsSubclassOf (typeof (Component)));
+				text.Append ("  ").Append (c.GetType ().Name).Append (": ")
+					.Append (string.Join (", ", members.Select (m => m.Name + " " + Value (m is FieldInfo f ? f.GetValue (c) : ((PropertyInfo)m).GetValue (c))))).Append ('\n');
+			}
+		}
+		return text.Length == 0 ? "no scene object named " + name + "\n" : text.ToString ();
+	}
+
+	/// <summary>Numbers as plain text, objects by name, structs and lists by their parts.</summary>
+	static string Value (object value) {
+		if (value is Object o) return o ? o.name : "none";
+		if (value == null) return "none";
+		if (value is float f) return f.ToString ("0.###", CultureInfo.InvariantCulture);
+		if (value is IEnumerable items && !(value is string)) return "[" + string.Join (", ", items.Cast<object> ().Select (Value)) + "]";
+		var type = value.GetType ();
+		if (!type.IsValueType || type.IsPrimitive || type.IsEnum) return value.ToString ();
+		return "(" + string.Join (", ", type.GetFields ().Select (part => Value (part.GetValue (value)))) + ")";
 	}
 
 	/// <summary>Keeps the type the key already has; else a whole number is an int, one with a point a float.</summary>

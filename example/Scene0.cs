@@ -88,7 +88,7 @@ public static class Scene0 {
 		new GameObject ("LeaderboardManager").AddComponent<LeaderboardManager> ();
 		new GameObject ("rankingbutton").AddComponent<ranking> ();
 		new GameObject ("store").AddComponent<Soomla.Store.Example.Store> ();
-		new GameObject ("policecar").AddComponent<policecar> ().transform.position = new Vector3 (-1000f, 0f, 0f);
+		new GameObject ("policecar").AddComponent<BoxCollider2D> ().gameObject.AddComponent<policecar> ().transform.position = new Vector3 (-1000f, 0f, 0f);
 		new GameObject ("backgroundimage").AddComponent<SpriteRenderer> ();
 		new GameObject ("spawnplace").transform.position = new Vector3 (0f, 0.5f, 0f);
 
@@ -171,21 +171,21 @@ public static class Scene0 {
 		return body;
 	}
 
-	/// <summary>The bike: the wheels rest on the ground and lift and fall on their own; the frame,
-	/// held by them in the game, floats half a unit above the ground.</summary>
+	/// <summary>The bike: the frame falls and rests on the ground, its wheels at its height hang
+	/// from it on springs; rider and passenger are held still.</summary>
 	static GameObject Bike () {
 		var mopo = Engine.Prefab ("mopo");
 		var frame = Body (mopo, 100f, false);
-		frame.gravityScale = 0f;
-		var rear = Part ("takarengas", mopo, -0.6f, -0.5f);
-		var front = Part ("eturengas", mopo, 0.6f, -0.5f);
+		frame.drag = 0.05f;
+		var rear = Part ("takarengas", mopo, -0.6f, 0f);
+		var front = Part ("eturengas", mopo, 0.6f, 0f);
 		var rider = Part ("katumies", mopo, 0f, 0.5f);
 		var passenger = Part ("katumies2", mopo, -0.3f, 0.5f);
 		Body (rear, 1f, false);
 		Body (front, 1f, false);
 		Body (rider, 1f, true);
 		Body (passenger, 1f, true);
-		foreach (var held in new[] { rider, passenger, front }) {
+		foreach (var held in new[] { rider, passenger, front, rear }) {
 			var spring = mopo.AddComponent<SpringJoint2D> ();
 			spring.connectedBody = held.GetComponent<Rigidbody2D> ();
 			spring.frequency = 2f;
@@ -193,7 +193,7 @@ public static class Scene0 {
 		}
 		rear.AddComponent<HingeJoint2D> ().connectedBody = frame;
 		var contact = rear.AddComponent<WheelContact> ();
-		contact.GroundCheck1 = Part ("GroundCheck", rear, 0f, -0.1f).transform;
+		contact.GroundCheck1 = Part ("GroundCheck", rear).transform;
 		contact.groundLayer = 1 << GroundLayer;
 		var brake = rear.AddComponent<breakbutton> ();
 		brake.mopo = frame;
@@ -201,17 +201,19 @@ public static class Scene0 {
 		brake.takakumi = rear;
 		brake.takarengaskoodi = rear;
 		var wheel = front.AddComponent<eturengas> ();
-		wheel.GroundCheck1 = Part ("GroundCheck", front, 0f, -0.1f).transform;
+		wheel.GroundCheck1 = Part ("GroundCheck", front).transform;
 		wheel.groundLayer = 1 << GroundLayer;
 		wheel.takarengas = rear;
 		rider.AddComponent<katumies> ();
 		passenger.AddComponent<kyytilainen> ();
-		Plate (Part ("taillight", mopo, -0.9f, 0f)).AddComponent<taillight> ();
-		Plate (Part ("licenceplate", mopo, -0.9f, -0.1f)).AddComponent<licenceplate> ();
-		Part ("takavanne", mopo, -0.6f, -0.5f);
-		Part ("etuvanne", mopo, 0.6f, -0.5f);
-		Part ("smoke", Part ("putki", mopo, -0.5f, -0.2f)).AddComponent<ParticleSystem> ();
-		Part ("flame", Part ("tuli", mopo, -0.5f, -0.2f)).AddComponent<ParticleSystem> ();
+		Plate (Part ("taillight", mopo, -0.9f, 0.5f)).AddComponent<taillight> ();
+		Plate (Part ("licenceplate", mopo, -0.9f, 0.4f)).AddComponent<licenceplate> ();
+		Part ("takavanne", mopo, -0.6f, 0f);
+		Part ("etuvanne", mopo, 0.6f, 0f);
+		Part ("smoke", Part ("putki", mopo, -0.5f, 0.3f)).AddComponent<ParticleSystem> ();
+		var flame = Part ("flame", Part ("tuli", mopo, -0.5f, 0.3f)).AddComponent<ParticleSystem> ();
+		flame.loop = false;
+		flame.duration = 1f;
 		Part ("Bip001 R Calf", Part ("Bip001 R Thigh", rider));
 		return mopo;
 	}
@@ -240,15 +242,15 @@ public static class Scene0 {
 	}
 
 	/// <summary>An off-road piece, placed by bikespawn at x 403 and y 0.6: the ground, and at x 3 a
-	/// kicker whose box, from 0.3 to 15 high, catches the frame and so throws both wheels into the
-	/// air, long enough for a flip.</summary>
+	/// kicker, a box from the ground to 15 high that throws the whole bike up, long enough in the
+	/// air for a flip.</summary>
 	static GameObject OffRoad (string name) {
 		var piece = Engine.Prefab (name);
 		Ground (piece, -0.6f);
 		var kicker = Part ("kicker", piece, -400f, -0.6f);
 		Ground (kicker, 0f);
-		kicker.GetComponent<BoxCollider2D> ().size = new Vector2 (1f, 14.7f);
-		kicker.GetComponent<BoxCollider2D> ().offset = new Vector2 (0f, 7.65f);
+		kicker.GetComponent<BoxCollider2D> ().size = new Vector2 (1f, 15f);
+		kicker.GetComponent<BoxCollider2D> ().offset = new Vector2 (0f, 7.5f);
 		return piece;
 	}
 }

@@ -1,4 +1,5 @@
 // Ride setup, throttle, clutch and drive, burns, the brake and expert mode.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,10 +9,10 @@ public class RideTests {
 
 	[Fact]
 	public void LoadingSpawnsTheSavedBikeOnTheSavedTrack () {
-		Play.Load (("mopo", 3), ("maa", 7), ("mopo3motor", 2));
+		Play.Load (("mopo", 3), ("maa", 7), ("mopo3motor", 2), ("mopo3suspension", 2));
 		Play.Do ("wait 1.1");
 		Assert.Equal (0f, Play.Find ("mopo").transform.position.x);
-		Assert.Equal (0.5f, Play.Find ("mopo").transform.position.y);
+		Assert.Equal (0f, Play.Find ("mopo").transform.position.y);
 		var holder = Play.Find ("backterrainholder").transform;
 		Assert.False (holder.GetChild (2).gameObject.activeSelf);
 		Assert.True (holder.GetChild (0).gameObject.activeSelf);
@@ -22,6 +23,7 @@ public class RideTests {
 		Assert.Equal (1, Talk.ready);
 		Assert.Equal ("Bottom2", Talk.bottom.name);
 		Assert.Equal (1, Talk.ofroad);
+		Assert.Equal (new[] { 2f, 4f, 4f, 4f }, Play.Find ("mopo").GetComponents<SpringJoint2D> ().Select (j => j.frequency));
 	}
 
 	[Fact]

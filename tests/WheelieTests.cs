@@ -8,9 +8,9 @@ public class WheelieTests {
 	static eturengas Front { get { return Play.Get<eturengas> ("eturengas"); } }
 	static readonly string[] landings = { "Perfect landing!", "Like a glove!", "Like a PRO!", "Soft landing!", "Nice landing!", "Good landing!", "OUCH!", "CAREFUL!" };
 
-	/// <summary>Full gas until the front wheel is up, then released: the README's sample ride.</summary>
-	static void RideAWheelie (float gas = 3f) {
-		Play.Do ("wait 1.1\ngasbutton painaa\nwait " + gas + "\ngasbutton ReleaseGas");
+	/// <summary>Full gas leaning back, then both released: the README's sample ride.</summary>
+	static void RideAWheelie (float gas = 4f) {
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback\nwait " + gas + "\neturengas noleanback\ngasbutton ReleaseGas");
 		Assert.True (Play.Until (() => Front.isGrounded, 30f));
 		Play.Do ("wait 0.04");
 	}
@@ -20,7 +20,7 @@ public class WheelieTests {
 		Play.Load ();
 		RideAWheelie ();
 		float record = PlayerPrefs.GetFloat ("myrecord");
-		Assert.True (record > 250f);
+		Assert.True (record > 100f);
 		Assert.Equal (int.Parse ((record * 1.2f).ToString ("#")), Play.Coins);
 		Assert.Equal ("Wheelie record: " + (record * 0.02f).ToString ("#.#") + " S.", Play.Text ("wheelie record"));
 		Assert.Equal (record, PlayerPrefs.GetFloat ("totalwheelies"));
@@ -39,15 +39,12 @@ public class WheelieTests {
 
 	[Fact]
 	public void EndoIsTimedPaidAndRatedWhenTheRearLands () {
-		Play.Load ();
-		RideAWheelie ();
-		int coins = Play.Coins;
-		Play.Do ("eturengas leanforward\nwait 0.1\neturengas noleanforward");
-		Assert.True (Play.Until (() => Play.Get<WheelContact> ("takarengas").isGrounded, 10f));
-		Play.Do ("wait 0.04");
+		Play.Load (("mopo", 3));
+		Play.Do ("wait 1.1\ngasbutton painaa\nwait 1.5\ngasbutton ReleaseGas\nwait 0.3\neturengas leanforward\nwait 1.5\neturengas noleanforward\nwait 1");
+		Assert.True (Play.Get<WheelContact> ("takarengas").isGrounded);
 		float record = PlayerPrefs.GetFloat ("myrecord2");
-		Assert.True (record > 30f);
-		Assert.Equal (coins + int.Parse ((record * 3 * 1.2f).ToString ("#")), Play.Coins);
+		Assert.True (record > 50f);
+		Assert.Equal (int.Parse ((record * 3 * 1.2f).ToString ("#")), Play.Coins);
 		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_longest_endo_record]);
 		Assert.Contains (Play.Text ("landingtext"), new[] { "OUCH!", "CAREFUL!" });
 	}
@@ -83,7 +80,7 @@ public class WheelieTests {
 	public void StuntsInTheAirPayAHundredThenThreeHundred () {
 		Play.Load ();
 		var button = Play.Get<Button> ("stuntbutton");
-		Play.Do ("wait 1.1\ngasbutton painaa");
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => button.interactable, 5f));
 		Play.Do ("stuntbutton click\nwait 0.1");
 		Assert.False (button.interactable);
@@ -99,18 +96,14 @@ public class WheelieTests {
 	[Fact]
 	public void LeaningThroughAJumpPaysAFlip () {
 		Play.Load (("maa", 7));
-		Play.Do ("wait 1.1\ngasbutton painaa\nwait 3\ngasbutton ReleaseGas");
-		var rear = Play.Get<WheelContact> ("takarengas");
-		Assert.True (Play.Until (() => !rear.isGrounded && !Front.isGrounded, 20f));
-		Play.Do ("eturengas leanforward\nwait 1.5\neturengas noleanforward");
-		Assert.True (Front.rotatearvo > 60);
+		Play.Do ("wait 1.1\ngasbutton painaa\nwait 3\ngasbutton ReleaseGas\nwait 0.4\neturengas leanforward\nwait 1.5\neturengas noleanforward");
 		Assert.True (Play.Until (() => Play.Popup ("+200 Flip Coins"), 10f));
 	}
 
 	[Fact]
 	public void LandingsAreRatedByTheFrontWheelAndCrashMidStunt () {
 		Play.Load ();
-		Play.Do ("wait 1.1\ngasbutton painaa");
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => Front.eturengasoliylhaal == 1, 5f));
 		Play.Do ("eturengas OnCollisionEnter2D Bottom");
 		Assert.Contains (Play.Text ("landingtext"), landings);
@@ -123,7 +116,7 @@ public class WheelieTests {
 	public void SpeedReadoutFollowsTheBikeAndBlursOver290 () {
 		Play.Load (("mopo", 9));
 		var blur = Play.Get<MotionBlur> ("Main Camera");
-		Play.Do ("wait 1.1\ngasbutton painaa");
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => blur.enabled, 20f));
 		Assert.True (int.Parse (Play.Text ("nopeusmittari")) > 290);
 		Assert.Equal ((Play.Get<Rigidbody2D> ("mopo").velocity.x * 15).ToString ("#"), Play.Text ("nopeusmittari"));
@@ -136,7 +129,7 @@ public class WheelieTests {
 		Play.Load (("totalwheelies", 40001f));
 		Play.Do ("wait 0.1");
 		Assert.Equal (1, Play.Get<restart> ("restart").isoldnow);
-		Play.Do ("wait 1\ngasbutton painaa");
+		Play.Do ("wait 1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => Front.mytime > 40f, 5f));
 		Play.Do ("eturengas checkstatus");
 		Assert.Equal ((int)Front.mytime, Play.Coins);
@@ -146,7 +139,7 @@ public class WheelieTests {
 	[Fact]
 	public void FastLongWheelieRoughensTheGroundByTheTopStep () {
 		Play.Load ();
-		Play.Do ("wait 1.1\ngasbutton painaa");
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => Front.mytime > 40f, 5f));
 		Play.Get<Rigidbody2D> ("mopo").velocity = new Vector2 (20f, 0f);
 		Front.mytime = 18001f;

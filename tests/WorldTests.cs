@@ -7,7 +7,7 @@ public class WorldTests {
 	[Fact]
 	public void TrafficTrackSpawnsAheadAtPointEightSecondsOfWheelieAndThePoliceCarDropsTheRider () {
 		Play.Load (("maa", 5));
-		Play.Do ("wait 1.1\ngasbutton painaa");
+		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		var front = Play.Get<eturengas> ("eturengas");
 		Assert.True (Play.Until (() => front.mytime == 41f, 5f));
 		var traffic = Engine.scene.Single (g => g.GetComponent<car> () != null || g.GetComponent<bikee> () != null);
@@ -53,13 +53,13 @@ public class WorldTests {
 	public void LicencePlateScratchIsTimedAndKnockingItOffPays () {
 		Play.Load ();
 		Play.Do ("wait 1.1");
-		for (int step = 0; step < 10; step++) Play.Do ("licenceplate OnTriggerStay2D Bottom");
+		Play.Do ("licenceplate OnTriggerStay2D Bottom\nwait 0.2");
 		Assert.Equal ("Plate scratch : .2 S.", Play.Text ("licencetext"));
 		Play.Do ("licenceplate OnTriggerExit2D Bottom");
 		Assert.Equal (10f, PlayerPrefs.GetFloat ("myrecordlicenceplate"));
 		Assert.Equal (10L, Social.scores[GPGSIds.leaderboard_licenceplate_scratch_time_record]);
 		Assert.Equal ("", Play.Text ("licencetext"));
-		Play.Do ("gasbutton painaa");
+		Play.Do ("gasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => Play.Get<Rigidbody2D> ("eturengas").velocity.y > 0.5f, 5f));
 		Play.Do ("licenceplate OnTriggerEnter2D Bottom");
 		Assert.Equal (100, Play.Coins);
@@ -76,7 +76,7 @@ public class WorldTests {
 		Play.Load ();
 		Play.Do ("wait 1.1\nkatumies2 OnCollisionEnter2D Bottom");
 		var springs = Play.Find ("mopo").GetComponents<SpringJoint2D> ();
-		Assert.Equal (2, springs.Length);
+		Assert.Equal (3, springs.Length);
 		Assert.DoesNotContain (springs, j => j.connectedBody.gameObject.name == "katumies2");
 		Assert.Equal ("Bottom", Play.Find ("katumies2").transform.parent.gameObject.name);
 		Assert.Equal (3f, Play.Get<Rigidbody2D> ("takarengas").mass);

@@ -16,6 +16,8 @@ namespace UnityEngine {
 		static readonly List<Routine> routines = new List<Routine> ();
 		static int pendingLevel = -1;
 		static int frame;
+		/// <summary>The simulated time, in seconds.</summary>
+		internal static float time { get { return frame * Step; } }
 		/// <summary>Builds scene n; registered by the host.</summary>
 		public static Action<int> loader;
 		/// <summary>Exceptions thrown by the scripts' methods, as the engine logs them.</summary>
@@ -43,9 +45,12 @@ namespace UnityEngine {
 
 		internal static void RequestLoad (int level) { pendingLevel = level; }
 
-		/// <summary>Runs frames for the given simulated time.</summary>
-		public static void Run (float seconds) {
-			for (int n = (int)Math.Round (seconds / Step); n > 0; n--) Frame ();
+		/// <summary>Runs frames for the given simulated time, calling back after each.</summary>
+		public static void Run (float seconds, Action eachFrame) {
+			for (int n = (int)Math.Round (seconds / Step); n > 0; n--) {
+				Frame ();
+				eachFrame ();
+			}
 		}
 
 		public static void Frame () {

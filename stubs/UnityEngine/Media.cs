@@ -13,10 +13,15 @@ namespace UnityEngine {
 		public Sprite sprite;
 	}
 
+	/// <summary>One that does not loop stops by itself duration seconds after Play.</summary>
 	public class ParticleSystem : Component {
-		public bool isPlaying;
-		public void Play () { isPlaying = true; }
-		public void Stop () { isPlaying = false; }
+		public bool loop = true;
+		public float duration = 5f;
+		bool playing;
+		float stopAt;
+		public bool isPlaying { get { return playing && (loop || Engine.time < stopAt); } }
+		public void Play () { playing = true; stopAt = Engine.time + duration; }
+		public void Stop () { playing = false; }
 	}
 
 	public class AudioSource : Behaviour {

@@ -1,5 +1,6 @@
-// Stand-in for the game engine's 2D physics (UnityEngine): bodies under force and gravity that
-// stop on the top of boxes and report the contact; joints are data only, and nothing rotates.
+// Stand-in for the game engine's 2D physics (UnityEngine): bodies under force, gravity and drag
+// that stop on the top of boxes and report the contact; of the joints only the spring acts, and
+// nothing rotates.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -13,11 +14,21 @@ namespace UnityEngine {
 		public bool freezeRotation;
 		public float angularVelocity;
 		public bool isKinematic;
+		public float drag;
 		internal Vector2 force;
 		internal List<BoxCollider2D> contacts = new List<BoxCollider2D> ();
 
 		public void AddForce (Vector2 amount, ForceMode2D mode) {
 			force += amount;
+		}
+
+		/// <summary>Its own velocity on top of the moving bodies it is a child of.</summary>
+		internal Vector2 worldVelocity {
+			get {
+				var parent = transform.parent;
+				var carrier = parent == null ? null : parent.gameObject.GetComponent<Rigidbody2D> ();
+				return (isKinematic ? new Vector2 () : velocity) + (carrier ? carrier.worldVelocity : new Vector2 ());
+			}
 		}
 	}
 
@@ -33,10 +44,23 @@ namespace UnityEngine {
 		public JointMotor2D motor;
 	}
 
+	/// <summary>A damped spring that pulls the connected body back to the offset from this body
+	/// that it had when the joint first acted.</summary>
 	public class SpringJoint2D : Behaviour {
 		public Rigidbody2D connectedBody;
 		public float frequency;
 		public float dampingRatio;
+		internal Vector2? rest;
+
+		internal void Pull () {
+			var own = GetComponent<Rigidbody2D> ();
+			if (!enabled || !own || !connectedBody || connectedBody.isKinematic) return;
+			Vector2 offset = connectedBody.transform.position - own.transform.position;
+			rest = rest ?? offset;
+			float omega = 2f * (float)System.Math.PI * frequency, mass = connectedBody.mass;
+			connectedBody.force += (offset - rest.Value) * (-mass * omega * omega)
+				- (connectedBody.worldVelocity - own.worldVelocity) * (2f * dampingRatio * mass * omega);
+		}
 	}
 
 	public class Collider2D : Behaviour {
@@ -55,6 +79,12 @@ namespace UnityEngine {
 		}
 
 		internal float top { get { return transform.position.y + offset.y + size.y / 2f; } }
+
+		/// <summary>Whether a point moving from one place to another ends inside or crosses the top.</summary>
+		internal bool Stops (Vector2 from, Vector2 to) {
+			Vector2 centre = (Vector2)transform.position + offset;
+			return Touches (to, 0f) || from.y >= top && to.y < top && System.Math.Abs (to.x - centre.x) <= size.x / 2f;
+		}
 	}
 
 	public class Collision2D {
@@ -74,17 +104,21 @@ namespace UnityEngine {
 			return (live ?? Engine.objects.Where (g => g.inScene && g.activeInHierarchy)).SelectMany (g => g.components.OfType<BoxCollider2D> ()).Where (b => !b.destroyed && b.enabled);
 		}
 
-		/// <summary>One step: velocity from forces and gravity, movement, and landing on boxes.</summary>
+		/// <summary>One step: the springs' pull, velocity from forces, gravity and drag, movement, and
+		/// landing on boxes.</summary>
 		internal static void Simulate (List<GameObject> live) {
 			var solid = Boxes (live).Where (b => !b.isTrigger).ToList ();
+			foreach (var spring in live.SelectMany (g => g.components.OfType<SpringJoint2D> ()).ToList ()) spring.Pull ();
 			foreach (var body in live.SelectMany (g => g.components.OfType<Rigidbody2D> ()).ToList ()) {
 				if (body.isKinematic || body.destroyed) continue;
 				body.velocity += (body.force / body.mass + gravity * body.gravityScale) * Engine.Step;
+				body.velocity *= 1f / (1f + body.drag * Engine.Step);
 				body.force = new Vector2 ();
 				var before = body.velocity;
-				Vector2 p = (Vector2)body.transform.position + body.velocity * Engine.Step;
+				Vector2 from = body.transform.position;
+				Vector2 p = from + body.velocity * Engine.Step;
 				var touching = new List<BoxCollider2D> ();
-				foreach (var box in solid.Where (b => b.gameObject != body.gameObject && b.Touches (p, 0f))) {
+				foreach (var box in solid.Where (b => b.gameObject != body.gameObject && b.Stops (from, p))) {
 					p.y = box.top;
 					body.velocity.y = 0f;
 					touching.Add (box);
