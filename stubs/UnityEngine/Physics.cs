@@ -71,18 +71,19 @@ namespace UnityEngine {
 		public Vector2 size = new Vector2 (1f, 1f);
 		public Vector2 offset;
 
+		Vector2 centre { get { return (Vector2)transform.position + offset; } }
+
 		internal bool Touches (Vector2 point, float radius) {
-			Vector2 centre = (Vector2)transform.position + offset;
-			float dx = System.Math.Max (System.Math.Abs (point.x - centre.x) - size.x / 2f, 0f);
-			float dy = System.Math.Max (System.Math.Abs (point.y - centre.y) - size.y / 2f, 0f);
+			Vector2 middle = centre;
+			float dx = System.Math.Max (System.Math.Abs (point.x - middle.x) - size.x / 2f, 0f);
+			float dy = System.Math.Max (System.Math.Abs (point.y - middle.y) - size.y / 2f, 0f);
 			return dx * dx + dy * dy <= radius * radius;
 		}
 
-		internal float top { get { return transform.position.y + offset.y + size.y / 2f; } }
+		internal float top { get { return centre.y + size.y / 2f; } }
 
 		/// <summary>Whether a point moving from one place to another ends inside or crosses the top.</summary>
 		internal bool Stops (Vector2 from, Vector2 to) {
-			Vector2 centre = (Vector2)transform.position + offset;
 			return Touches (to, 0f) || from.y >= top && to.y < top && System.Math.Abs (to.x - centre.x) <= size.x / 2f;
 		}
 	}
