@@ -70,7 +70,7 @@ public static class Commands {
 		if (!theirs) return "nothing sent: " + otherName + " has no collider\n";
 		if (method.StartsWith ("OnTrigger")) {
 			if (!Triggers (target, theirs)) return "nothing sent: neither " + target.name + " nor " + otherName + " has a trigger\n";
-			stays.RemoveAll (s => s.target == target && s.other == theirs);
+			if (method != "OnTriggerEnter2D") stays.Remove ((target, theirs));
 			if (method == "OnTriggerStay2D") stays.Add ((target, theirs));
 			else target.SendMessage (method, theirs);
 		} else {
