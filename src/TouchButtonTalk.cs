@@ -888,7 +888,7 @@ public class TouchButtonTalk : MonoBehaviour {
 							}catch{}
 						}
 						if (mytime2 < 30f) {
-							gearbutton.GetComponent<Button> ().interactable = false;
+							try{gearbutton.GetComponent<Button> ().interactable = false;}catch{}
 						}
 					} else {
 						if (mytime2 < 50f && realvaihe > 1) {

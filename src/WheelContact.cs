@@ -52,9 +52,9 @@ public class WheelContact : MonoBehaviour {
 
 			}
 			if (mopo.velocity.x > 0) {
-				// The "#" format drops a zero integer part. Speeds below about 0.034 (x15 under
-				// 0.5) show an empty string, and 2.0 shows "30".
-				nopeus.GetComponent<Text> ().text = (mopo.velocity.x * 15).ToString ("#");
+				// Rounded to a whole number: speeds below about 0.034 (x15 under 0.5) show "0",
+				// and 2.0 shows "30".
+				nopeus.GetComponent<Text> ().text = (mopo.velocity.x * 15).ToString ("0");
 			} else {
 				// Standing still or rolling backward shows "0".
 				nopeus.GetComponent<Text> ().text = "0";

@@ -23,11 +23,12 @@ public class dailybonus : MonoBehaviour {
 		}
 		todaysDates = dateHeader;
 		
-		// The Date header reads like "Sun, 06 Nov ...", so the second word is the day of month. An
-		// empty header gives a single word and the index throws, which selects the local day.
+		// The Date header reads like "Sun, 06 Nov ...", so the second word is the day of month, kept
+		// without its leading zero as the clock writes it. An empty header gives a single word and
+		// the index throws, which selects the local day.
 		string[] words = todaysDates.Split(' ');
 		try {
-			internetday=words[1];
+			internetday=words[1].TrimStart('0');
 		}catch {
 			internetday=System.DateTime.Now.Day.ToString();
 		}

@@ -121,7 +121,7 @@ public class eturengas : MonoBehaviour
 		// Splits the tick total into whole minutes and seconds. 7500 ticks is 150 s, which leaves
 		// 2 minutes and 1500 ticks (30 S). totalwheelieminutes starts at 0 on each load, so the
 		// split is recomputed from the full stored total.
-		while (totalwheelies * 0.02f > 59) {
+		while (totalwheelies >= 3000) {
 			
 				totalwheelieminutes++;
 				totalwheelies = totalwheelies - 3000;
@@ -316,7 +316,7 @@ public class eturengas : MonoBehaviour
 			// gives variance 3 and max height 7.
 			if (maa == 0 || maa == 1 || maa == 3 || maa == 5 || maa == 6 || maa == 11) {
 				
-				if(nopeusnayttoluku < 160) {
+				if(nopeusnayttoluku <= 160) {
 					
 	if (mytime > 15000) {
 						bottom.GetComponent<InfiniteTerrain> ().heightVariance = 4f;
@@ -659,7 +659,7 @@ public class eturengas : MonoBehaviour
 					// saved below.
 					GameObject.Find ("rankingbutton").GetComponent<ranking> ().enkka6 = PlayerPrefs.GetFloat ("totalwheelies");
 					GameObject.Find ("rankingbutton").GetComponent<ranking> ().totalwheelies ();
-					while (totalwheelies * 0.02f > 59) {
+					while (totalwheelies >= 3000) {
 						
 						totalwheelieminutes++;
 						totalwheelies = totalwheelies - 3000;
@@ -794,7 +794,12 @@ public class eturengas : MonoBehaviour
 					mopo.GetComponent<Rigidbody2D>().freezeRotation = false;
 					takarengas.GetComponent<Rigidbody2D>().freezeRotation = false;
 					GetComponent<Rigidbody2D>().freezeRotation = false;
-					mytime3 = 0;
+					// mytime3 counts the steps on both wheels since the last landing, from the air or
+					// from a paid wheelie or endo; a wheelie or endo begun within 40 steps is a combo.
+					if(kaviilmassa == 1 || keulittu == 1) {
+						mytime3 = 0;
+						keulittu = 0;
+					}
 					stuntbutton.GetComponent<Button>().interactable = false;
 				kaviilmassa = 0;
 					mytime3 = mytime3 + 1;
@@ -995,7 +1000,8 @@ public class eturengas : MonoBehaviour
 	
 	public void Update ()
 	{
-		// Clears the landing message once the next wheelie passes 100 ticks (2 s).
+		// Clears the landing message 60 steps after the landing, or once the next wheelie passes
+		// 100 ticks (2 s).
 		if(mytime3 > 60 || mytime > 100)
 		{
 			landingtext.GetComponent<Text>().text = string.Empty;

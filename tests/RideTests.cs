@@ -199,5 +199,9 @@ public class RideTests {
 		Play.Load (("mopo", 0), ("expertmode", 1));
 		Play.Do ("wait 0.1");
 		Assert.Null (Play.Find ("gearbutton"));
+		Play.Load (("mopo", 2), ("expertmode", 1));
+		Object.Destroy (Play.Find ("gearbutton"));
+		Play.Do ("wait 1.1\ngasbutton painaa\nwait 1\ngasbutton ReleaseGas\nwait 2");
+		Assert.True (Talk.mytime2 < 30f);
 	}
 }

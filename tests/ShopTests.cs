@@ -98,7 +98,7 @@ public class ShopTests {
 		var served = Serve ("Sun, 06 Nov 1994 08:49:37 GMT");
 		Play.Do ("wait 0.1");
 		await served.WaitAsync (TimeSpan.FromSeconds (5));
-		Assert.Equal ("06", PlayerPrefs.GetString ("lastday"));
+		Assert.Equal ("6", PlayerPrefs.GetString ("lastday"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("howmanyday"));
 		Assert.Equal (5100, Play.Coins);
 		Assert.Equal (5, PlayerPrefs.GetInt ("howmany"));
@@ -109,6 +109,11 @@ public class ShopTests {
 		Assert.Null (Play.Find ("coinoffers"));
 		Assert.Equal ("playday", Analytics.events.Last ().Key);
 		Assert.Equal (1, Analytics.events.Last ().Value["dayis"]);
+		Play.Load (("lastday", "6"));
+		served = Serve ("Sun, 06 Nov 1994 08:49:37 GMT");
+		Play.Do ("wait 0.1");
+		await served.WaitAsync (TimeSpan.FromSeconds (5));
+		Assert.False (PlayerPrefs.HasKey ("howmanyday"));
 	}
 
 	[Fact]

@@ -21,12 +21,12 @@ public class WheelieTests {
 		RideAWheelie ();
 		float record = PlayerPrefs.GetFloat ("myrecord");
 		Assert.True (record > 100f);
-		Assert.Equal (int.Parse ((record * 1.2f).ToString ("#")), Play.Coins);
+		Assert.Equal ((int)record, Play.Coins);
 		Assert.Equal ("Wheelie record: " + (record * 0.02f).ToString ("#.#") + " S.", Play.Text ("wheelie record"));
 		Assert.Equal (record, PlayerPrefs.GetFloat ("totalwheelies"));
 		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_longest_wheelie]);
 		Assert.Equal ("", Play.Text ("current wheelie"));
-		Assert.True (Play.Popup ("+" + (record * 1.2f).ToString ("#") + " Coins"));
+		Assert.True (Play.Popup ("+" + record + " Coins"));
 	}
 
 	[Fact]
@@ -34,7 +34,7 @@ public class WheelieTests {
 		Play.Load ();
 		Play.Get<policecar> ("policecar").policemultiplier = 2;
 		RideAWheelie ();
-		Assert.Equal (2 * int.Parse ((PlayerPrefs.GetFloat ("myrecord") * 1.2f).ToString ("#")), Play.Coins);
+		Assert.Equal (2 * (int)PlayerPrefs.GetFloat ("myrecord"), Play.Coins);
 	}
 
 	[Fact]
@@ -44,7 +44,7 @@ public class WheelieTests {
 		Assert.True (Play.Get<WheelContact> ("takarengas").isGrounded);
 		float record = PlayerPrefs.GetFloat ("myrecord2");
 		Assert.True (record > 50f);
-		Assert.Equal (int.Parse ((record * 3 * 1.2f).ToString ("#")), Play.Coins);
+		Assert.Equal ((int)record * 3, Play.Coins);
 		Assert.Equal ((long)record, Social.scores[GPGSIds.leaderboard_longest_endo_record]);
 		Assert.Contains (Play.Text ("landingtext"), new[] { "OUCH!", "CAREFUL!" });
 	}
@@ -98,6 +98,9 @@ public class WheelieTests {
 		Play.Load (("maa", 7));
 		Play.Do ("wait 1.1\ngasbutton painaa\nwait 3\ngasbutton ReleaseGas\nwait 0.4\neturengas leanforward\nwait 1.5\neturengas noleanforward");
 		Assert.True (Play.Until (() => Play.Popup ("+200 Flip Coins"), 10f));
+		Play.Do ("gasbutton painaa\neturengas leanback");
+		Assert.True (Play.Until (() => Front.mytime > 31f, 3f));
+		Assert.StartsWith ("Combo 2X! : ", Play.Text ("current wheelie"));
 	}
 
 	[Fact]
@@ -119,7 +122,7 @@ public class WheelieTests {
 		Play.Do ("wait 1.1\ngasbutton painaa\neturengas leanback");
 		Assert.True (Play.Until (() => blur.enabled, 20f));
 		Assert.True (int.Parse (Play.Text ("nopeusmittari")) > 290);
-		Assert.Equal ((Play.Get<Rigidbody2D> ("mopo").velocity.x * 15).ToString ("#"), Play.Text ("nopeusmittari"));
+		Assert.Equal ((Play.Get<Rigidbody2D> ("mopo").velocity.x * 15).ToString ("0"), Play.Text ("nopeusmittari"));
 		Play.Do ("gasbutton ReleaseGas\ngasbutton eitoimi");
 		Assert.True (Play.Until (() => !blur.enabled, 20f));
 	}
